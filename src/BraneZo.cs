@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using Harmony;
+using HarmonyLib;
 using UnityEngine;
 using UnityEngine.Networking;
 
@@ -26,7 +26,7 @@ public class BraneZo : VTOLMOD
 
     public override void ModLoaded()
     {
-        HarmonyInstance harmony = HarmonyInstance.Create("gpwsmod.patches");
+        Harmony harmony = new Harmony("gpwsmod.patches");
         harmony.PatchAll(Assembly.GetExecutingAssembly());
 
         base.ModLoaded();

@@ -1,4 +1,4 @@
-using Harmony;
+using HarmonyLib;
 
 [HarmonyPatch(typeof(Actor), "Start")]
 class Patch_Actor_Start
