@@ -13,7 +13,6 @@ public class VTOLMOD : UnityEngine.MonoBehaviour
 
 public enum VTOLScenes
 {
-    ReadyRoom
 }
 
 public static class VTOLAPI
